@@ -22,6 +22,9 @@ public class ChangeParticleColor : MonoBehaviour
         ParticleSystem.ColorOverLifetimeModule colorOverLifetime3 = this.ps2.colorOverLifetime;
         ParticleSystem.ColorOverLifetimeModule colorOverLifetime4 = this.ps3.colorOverLifetime;
         colorOverLifetime.enabled = true;
+        colorOverLifetime2.enabled = true;
+        colorOverLifetime3.enabled = true;
+        colorOverLifetime4.enabled = true;
         Gradient gradient = new Gradient();
         Gradient gradient2 = new Gradient();
         Gradient gradient3 = new Gradient();

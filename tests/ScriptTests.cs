@@ -26,6 +26,7 @@ public class ScriptTests
             Gradient gradient = system.colorOverLifetime.color;
             Assert.Equal(new[] { new GradientColorKey(Blue, 0f), new GradientColorKey(Blue, 1f) }, gradient.colorKeys);
             Assert.Equal(new[] { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(0f, 1f) }, gradient.alphaKeys);
+            Assert.True(system.colorOverLifetime.enabled);
         }
     }
 
@@ -37,7 +38,6 @@ public class ScriptTests
         Assert.All(new[] { script.pss1, script.pss2, script.pss3, script.pss4, script.pss5 },
             system => Assert.Equal(Blue, system.startColor));
         AssertFadingGradients(script.ps, script.ps1, script.ps2, script.ps3);
-        Assert.True(script.ps.colorOverLifetime.enabled);
     }
 
     [Fact]
@@ -64,7 +64,6 @@ public class ScriptTests
         };
         script.SendMessage("Start");
         AssertFadingGradients(script.ps, script.ps1, script.ps2, script.ps3);
-        Assert.True(script.ps.colorOverLifetime.enabled);
         Assert.All(new[] { script.ps, script.ps1, script.ps2, script.ps3 },
             system => Assert.Equal(White, system.startColor));
     }
