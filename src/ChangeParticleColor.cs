@@ -18,20 +18,29 @@ public class ChangeParticleColor : MonoBehaviour
         // The module is a struct, but it is a handle onto its particle system, so setting members
         // on these locals changes the systems themselves.
         ParticleSystem.ColorOverLifetimeModule colorOverLifetime = this.ps.colorOverLifetime;
-        ParticleSystem.ColorOverLifetimeModule colorOverLifetime2 = this.ps1.colorOverLifetime;
-        ParticleSystem.ColorOverLifetimeModule colorOverLifetime3 = this.ps2.colorOverLifetime;
-        ParticleSystem.ColorOverLifetimeModule colorOverLifetime4 = this.ps3.colorOverLifetime;
+        ParticleSystem.ColorOverLifetimeModule colorOverLifetime1 = this.ps1.colorOverLifetime;
+        ParticleSystem.ColorOverLifetimeModule colorOverLifetime2 = this.ps2.colorOverLifetime;
+        ParticleSystem.ColorOverLifetimeModule colorOverLifetime3 = this.ps3.colorOverLifetime;
         colorOverLifetime.enabled = true;
+        colorOverLifetime1.enabled = true;
         colorOverLifetime2.enabled = true;
         colorOverLifetime3.enabled = true;
-        colorOverLifetime4.enabled = true;
         Gradient gradient = new Gradient();
+        Gradient gradient1 = new Gradient();
         Gradient gradient2 = new Gradient();
         Gradient gradient3 = new Gradient();
-        Gradient gradient4 = new Gradient();
         // Both colour keys match, so the hue stays constant. Alpha runs linearly from 1 at birth
         // to 0 at death, e.g. 0.5 at half lifetime.
         gradient.SetKeys(new GradientColorKey[]
+        {
+            new GradientColorKey(this.mat.color, 0f),
+            new GradientColorKey(this.mat.color, 1f)
+        }, new GradientAlphaKey[]
+        {
+            new GradientAlphaKey(1f, 0f),
+            new GradientAlphaKey(0f, 1f)
+        });
+        gradient1.SetKeys(new GradientColorKey[]
         {
             new GradientColorKey(this.mat.color, 0f),
             new GradientColorKey(this.mat.color, 1f)
@@ -58,19 +67,10 @@ public class ChangeParticleColor : MonoBehaviour
             new GradientAlphaKey(1f, 0f),
             new GradientAlphaKey(0f, 1f)
         });
-        gradient4.SetKeys(new GradientColorKey[]
-        {
-            new GradientColorKey(this.mat.color, 0f),
-            new GradientColorKey(this.mat.color, 1f)
-        }, new GradientAlphaKey[]
-        {
-            new GradientAlphaKey(1f, 0f),
-            new GradientAlphaKey(0f, 1f)
-        });
         colorOverLifetime.color = gradient;
+        colorOverLifetime1.color = gradient1;
         colorOverLifetime2.color = gradient2;
         colorOverLifetime3.color = gradient3;
-        colorOverLifetime4.color = gradient4;
     }
 
     private void Update()
